@@ -412,10 +412,9 @@ namespace BatchGetFileNameSpirit
                     sb.AppendLine(name);
                 }
 
-                // Trim drops the newline AppendLine leaves after the last name. It also strips any
-                // leading or trailing whitespace of the first and last names. The UTF-8 encoding
-                // from GetEncoding writes a byte-order mark.
-                System.IO.File.WriteAllText(sfd.FileName, sb.ToString().Trim(), Encoding.GetEncoding("utf-8"));
+                // Only the line break AppendLine leaves after the last name is dropped; every name
+                // stays as listed. The UTF-8 encoding from GetEncoding writes a byte-order mark.
+                System.IO.File.WriteAllText(sfd.FileName, sb.ToString(0, sb.Length - Environment.NewLine.Length), Encoding.GetEncoding("utf-8"));
                 MessageBox.Show("导出成功", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             catch (Exception ex)

@@ -22,6 +22,7 @@ namespace BatchGetFileNameSpirit.Tests
         private readonly FrmMain _form = new FrmMain();
         // What each dialog showed: a message box as "caption: text", any other dialog by its title.
         private readonly List<string> _dialogs = new List<string>();
+        private int _exports;
 
         public FrmMainTests()
         {
@@ -140,7 +141,7 @@ namespace BatchGetFileNameSpirit.Tests
 
         private string Export(string item)
         {
-            string file = Path.Combine(_dir, "export" + _dialogs.Count + ".txt");
+            string file = Path.Combine(_dir, "export" + _exports++ + ".txt");
             Press(item, file);
             return File.ReadAllText(file, Encoding.UTF8);
         }
@@ -158,6 +159,31 @@ namespace BatchGetFileNameSpirit.Tests
             Assert.NotNull(Field<ToolStripItem>("btnOpenFiles").Image);
             Assert.NotNull(Field<ToolStripItem>("toolStripDropDownButton1").Image);
             Assert.NotNull(_form.Icon);
+        }
+
+        [Fact]
+        public void Export_writes_one_name_a_line_in_each_style_from_toolbar_and_menu()
+        {
+            string lead = MakeFile(" lead.txt"), tar = MakeFile("a.tar.gz");
+            Click("btnOpenFiles_Click", lead);
+            Click("btnOpenFiles_Click", tar);
+            string NL = Environment.NewLine;
+            var styles = new[]
+            {
+                new[] { "btnNameWithExtension", "文件名称含扩展名称ToolStripMenuItem", " lead.txt" + NL + "a.tar.gz" },
+                new[] { "btnNameWithoutExtension", "文件名称无扩展名称ToolStripMenuItem", " lead" + NL + "a.tar" },
+                new[] { "btnPathAndNameWithExtension", "文件夹路径文件名称含扩展名称ToolStripMenuItem", lead + NL + tar },
+                new[] { "btnPathAndNameWithoutExtension", "文件夹路径文件名称无扩展名称ToolStripMenuItem",
+                    Path.Combine(_dir, " lead") + NL + Path.Combine(_dir, "a.tar") },
+            };
+
+            foreach (string[] style in styles)
+            {
+                Assert.Equal(style[2], Export(style[0]));
+                Assert.Equal(style[2], Export(style[1]));
+            }
+            Assert.Equal(new byte[] { 0xEF, 0xBB, 0xBF }, File.ReadAllBytes(Path.Combine(_dir, "export0.txt")).Take(3));
+            Assert.Equal("提示: 导出成功", _dialogs.Last());
         }
     }
 }
