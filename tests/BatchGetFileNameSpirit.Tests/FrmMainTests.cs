@@ -162,6 +162,89 @@ namespace BatchGetFileNameSpirit.Tests
         }
 
         [Fact]
+        public void Add_files_lists_each_chosen_file_with_its_icon()
+        {
+            string a = MakeFile("a.txt"), b = MakeFile("b.md"), c = MakeFile("c.txt");
+
+            Click("btnOpenFiles_Click", "\"" + a + "\" \"" + b + "\" \"" + c + "\"");
+
+            Assert.Equal(new[] { Row(a, 0), Row(b, 1), Row(c, 0) }, Rows().OrderBy(r => r));
+            Assert.Equal("3 个对象", Status);
+        }
+
+        [Fact]
+        public void Add_a_folder_lists_its_own_files_only()
+        {
+            string top = MakeFile("top.txt");
+            MakeFile(Path.Combine("sub", "inner.txt"));
+
+            Click("btnOpenDirectory_Click", _dir);
+
+            Assert.Equal(new[] { Row(top, 0) }, Rows());
+        }
+
+        [Fact]
+        public void Add_a_folder_with_subfolders_lists_the_files_of_all()
+        {
+            string top = MakeFile("top.txt"), inner = MakeFile(Path.Combine("sub", "inner.txt"));
+
+            Click("btnOpenDirectoryNesting_Click", _dir);
+
+            Assert.Equal(new[] { Row(inner, 0), Row(top, 0) }, Rows().OrderBy(r => r));
+            Assert.Equal("2 个对象", Status);
+        }
+
+        [Fact]
+        public void Drag_and_drop_accepts_files_and_adds_a_dropped_folder_with_its_subfolders()
+        {
+            string file = MakeFile("file.txt");
+            string inner = MakeFile(Path.Combine("folder", "sub", "inner.txt"));
+            var files = new DataObject(DataFormats.FileDrop, new[] { file, Path.Combine(_dir, "folder") });
+            var enter = new DragEventArgs(files, 0, 0, 0, DragDropEffects.All, DragDropEffects.None);
+            var text = new DragEventArgs(new DataObject(DataFormats.Text, "x"), 0, 0, 0, DragDropEffects.All, DragDropEffects.Copy);
+
+            Call("LvFiles_DragEnter", enter);
+            Call("LvFiles_DragEnter", text);
+            Call("LvFiles_DragDrop", enter);
+
+            Assert.Equal(DragDropEffects.Copy, enter.Effect);
+            Assert.Equal(DragDropEffects.None, text.Effect);
+            Assert.Equal(new[] { Row(file, 0), Row(inner, 0) }, Rows());
+        }
+
+        [Fact]
+        public void Clear_empties_the_list_and_the_same_files_can_be_added_again()
+        {
+            string a = MakeFile("a.txt");
+            Click("btnOpenFiles_Click", a);
+
+            Click("btnClear_Click");
+            Assert.Empty(Rows());
+            Assert.Equal("0 个对象", Status);
+
+            Click("btnOpenFiles_Click", a);
+            Assert.Equal(new[] { Row(a, 0) }, Rows());
+        }
+
+        [Fact]
+        public void Sort_goes_descending_then_ascending_by_the_clicked_column_and_export_follows()
+        {
+            string xb = MakeFile(Path.Combine("x", "b.txt")), ya = MakeFile(Path.Combine("y", "a.txt"));
+            Click("btnOpenDirectoryNesting_Click", _dir);
+
+            Call("LvFiles_ColumnClick", new ColumnClickEventArgs(1));
+            Assert.Equal(new[] { Row(ya, 0), Row(xb, 0) }, Rows());
+            Call("LvFiles_ColumnClick", new ColumnClickEventArgs(1));
+            Assert.Equal(new[] { Row(xb, 0), Row(ya, 0) }, Rows());
+
+            Call("LvFiles_ColumnClick", new ColumnClickEventArgs(0));
+            Assert.Equal(new[] { Row(xb, 0), Row(ya, 0) }, Rows());
+            Call("LvFiles_ColumnClick", new ColumnClickEventArgs(0));
+            Assert.Equal(new[] { Row(ya, 0), Row(xb, 0) }, Rows());
+            Assert.Equal("a.txt" + Environment.NewLine + "b.txt", Export("btnNameWithExtension"));
+        }
+
+        [Fact]
         public void Export_writes_one_name_a_line_in_each_style_from_toolbar_and_menu()
         {
             string lead = MakeFile(" lead.txt"), tar = MakeFile("a.tar.gz");
@@ -184,6 +267,49 @@ namespace BatchGetFileNameSpirit.Tests
             }
             Assert.Equal(new byte[] { 0xEF, 0xBB, 0xBF }, File.ReadAllBytes(Path.Combine(_dir, "export0.txt")).Take(3));
             Assert.Equal("提示: 导出成功", _dialogs.Last());
+        }
+
+        [Fact]
+        public void Home_page_ignores_a_browser_that_cannot_be_launched()
+        {
+            Click("mHelp_HomePage_Click");
+
+            Assert.Empty(_dialogs);
+        }
+
+        [Fact]
+        public void Exit_closes_the_window()
+        {
+            Click("mFile_Exit_Click");
+
+            Assert.True(_form.IsDisposed);
+        }
+
+        [Fact]
+        public void Adding_skips_listed_paths_in_any_case_blank_paths_and_hidden_files()
+        {
+            string a = MakeFile("a.txt"), upper = MakeFile("A.TXT"), hidden = MakeFile(".hidden");
+            MethodInfo add = typeof(FrmMain).GetMethod("addToListView", Private);
+
+            add.Invoke(_form, new object[] { new[] { a, upper, " ", hidden, a } });
+            add.Invoke(_form, new object[] { new[] { upper } });
+
+            Assert.Equal(new[] { Row(a, 0) }, Rows());
+            Assert.Equal("1 个对象", Status);
+        }
+
+        [Fact]
+        public void Cancelled_dialogs_add_nothing_and_an_empty_list_warns_without_a_save_dialog()
+        {
+            Click("btnOpenFiles_Click", (string)null);
+            Click("btnOpenDirectory_Click", (string)null);
+            Click("btnOpenDirectoryNesting_Click", (string)null);
+            Assert.Empty(Rows());
+
+            Press("btnNameWithExtension");
+
+            Assert.Equal("提示: 文件列表为空，请先添加文件。", _dialogs.Last());
+            Assert.Equal(4, _dialogs.Count);
         }
     }
 }
