@@ -64,7 +64,8 @@ namespace BatchGetFileNameSpirit.Utils
         public static bool IsDirectory(string filepath)
         {
             FileInfo fileInfo = new FileInfo(filepath);
-            if ((fileInfo.Attributes & FileAttributes.Directory) == FileAttributes.Directory)
+            // A missing path reports every attribute bit set (-1), so it is not taken for a directory.
+            if ((int)fileInfo.Attributes != -1 && (fileInfo.Attributes & FileAttributes.Directory) == FileAttributes.Directory)
                 return true;
             return false;
         }

@@ -32,6 +32,7 @@ namespace BatchGetFileNameSpirit.Tests
             Assert.True(CommonUtils.IsDirectory(Path.GetTempPath()));
             Assert.False(CommonUtils.IsDirectory(file));
             File.Delete(file);
+            Assert.False(CommonUtils.IsDirectory(file));
 
             Assert.Equal(42, CommonUtils.GetIntFromTextBox(new TextBox { Text = " 42 " }));
             Assert.Null(CommonUtils.GetIntFromTextBox(new TextBox { Text = " " }));
