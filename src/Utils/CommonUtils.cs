@@ -53,7 +53,7 @@ namespace BatchGetFileNameSpirit.Utils
                 return "";
             }
             //这里 - ，[ ，]必须转意，否则出错
-            return Regex.Replace(strSql, @"[\[\+\\\|\(\)\^\*\""\]'%~#-&]", m => (m.Value == "'") ? "''" : "[" + m.Value + "]");
+            return Regex.Replace(strSql, @"[\[\+\\\|\(\)\^\*\""\]'%~#\-&]", m => (m.Value == "'") ? "''" : "[" + m.Value + "]");
         }
 
         /// <summary>
