@@ -294,17 +294,17 @@ namespace BatchGetFileNameSpirit
             try
             {
                 this.Cursor = Cursors.WaitCursor;
-                string[] path = (string[])e.Data.GetData(DataFormats.FileDrop, false);
-                foreach (string spath in path)
+                string[] paths = (string[])e.Data.GetData(DataFormats.FileDrop, false);
+                foreach (string path in paths)
                 {
-                    if (CommonUtils.IsDirectory(spath))
+                    if (CommonUtils.IsDirectory(path))
                     {
-                        string[] pathArray = Directory.GetFiles(spath, "*.*", SearchOption.AllDirectories);
+                        string[] pathArray = Directory.GetFiles(path, "*.*", SearchOption.AllDirectories);
                         addToListView(pathArray);
                     }
                     else
                     {
-                        addToListView(new[] { spath });
+                        addToListView(new[] { path });
                     }
                 }
             }
