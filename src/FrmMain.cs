@@ -239,14 +239,13 @@ namespace BatchGetFileNameSpirit
             string fileName = (string)dataRow["FileName"];
             string path = (string)dataRow["Path"];
             // FileName already holds only the name part, so GetFileName leaves it unchanged.
-            ListViewItem oListItem = new ListViewItem(System.IO.Path.GetFileName(fileName))
+            return new ListViewItem(System.IO.Path.GetFileName(fileName))
             {
                 UseItemStyleForSubItems = false
                 , ImageIndex = _iconImageProvider.GetIconImageIndex((string)dataRow["FullFileName"])
                 , SubItems = { path }
                 , Tag = dataRow
             };
-            return oListItem;
         }
 
         private void LvFiles_ColumnClick(object sender, ColumnClickEventArgs e)
