@@ -18,7 +18,7 @@ namespace BatchGetFileNameSpirit
  
 
         private System.Data.DataTable _dataTable;
-        private BatchGetFileNameSpirit.Utils.IconImageProvider _iconImageProvider;
+        private IconImageProvider _iconImageProvider;
 
         #region 初始化DataTable
         private void initDataTable()
@@ -239,7 +239,7 @@ namespace BatchGetFileNameSpirit
             string fileName = (string)dataRow["FileName"];
             string path = (string)dataRow["Path"];
             // FileName already holds only the name part, so GetFileName leaves it unchanged.
-            return new ListViewItem(System.IO.Path.GetFileName(fileName))
+            return new ListViewItem(Path.GetFileName(fileName))
             {
                 UseItemStyleForSubItems = false
                 , ImageIndex = _iconImageProvider.GetIconImageIndex((string)dataRow["FullFileName"])
@@ -378,7 +378,7 @@ namespace BatchGetFileNameSpirit
 
             try
             {
-                System.Text.StringBuilder sb = new StringBuilder();
+                StringBuilder sb = new StringBuilder();
                 foreach (System.Data.DataRow row in _dataTable.Rows)
                 {
                     string path = (string)row["Path"];
@@ -413,7 +413,7 @@ namespace BatchGetFileNameSpirit
 
                 // Only the line break AppendLine leaves after the last name is dropped; every name
                 // stays as listed. The UTF-8 encoding from GetEncoding writes a byte-order mark.
-                System.IO.File.WriteAllText(sfd.FileName, sb.ToString(0, sb.Length - Environment.NewLine.Length), Encoding.GetEncoding("utf-8"));
+                File.WriteAllText(sfd.FileName, sb.ToString(0, sb.Length - Environment.NewLine.Length), Encoding.GetEncoding("utf-8"));
                 MessageBox.Show("导出成功", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             catch (Exception ex)
